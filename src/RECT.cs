@@ -100,9 +100,9 @@ namespace CalvaRio.SSDemo
 				penwidth++;
 			}
 			Image image = new Bitmap(length, penwidth);
-			// For width 11 the line runs along row 6, the centre row plus one.
-			Point point = new Point(0, penwidth / 2 + 1);
-			Point point2 = new Point(length, penwidth / 2 + 1);
+			// For width 11 the line runs along row 5, the centre row.
+			Point point = new Point(0, penwidth / 2);
+			Point point2 = new Point(length, penwidth / 2);
 			using (Pen pen = new Pen(myColor, penwidth))
 			{
 				pen.StartCap = LineCap.Flat;
