@@ -59,6 +59,7 @@ namespace SSDemo.Tests
 		[Fact]
 		public void WindowReopensWhereItWasClosed()
 		{
+			Settings.Default.Reset();
 			Form1 form = new Form1();
 			form.Show();
 			form.Location = new Point(150, 160);
