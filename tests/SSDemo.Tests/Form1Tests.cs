@@ -12,12 +12,12 @@ namespace SSDemo.Tests
 		/// <summary>
 		/// Raises pbMain's OnMouseMove or OnMouseClick at x, y, as a real mouse does.
 		/// </summary>
-		internal static void Mouse(Form1 form, string name, int x, int y)
+		private static void Mouse(Form1 form, string name, int x, int y)
 		{
 			typeof(Control).GetMethod("On" + name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.pbMain, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
 		}
 
-		internal static Color Look(Form1 form, int x, int y)
+		private static Color Look(Form1 form, int x, int y)
 		{
 			using (Bitmap shot = new Bitmap(form.pbMain.Width, form.pbMain.Height))
 			{
