@@ -72,9 +72,14 @@ namespace SpriteLibrary
 			graphics.DrawImage(current, location.X, location.Y, current.Width, current.Height);
 		}
 
+		private bool Covers(Point p)
+		{
+			return new Rectangle(location, current.Size).Contains(p);
+		}
+
 		internal void MouseMoved(Point p)
 		{
-			bool over = new Rectangle(location, current.Size).Contains(p);
+			bool over = Covers(p);
 			if (over != mouseOver)
 			{
 				mouseOver = over;
@@ -84,7 +89,7 @@ namespace SpriteLibrary
 
 		internal void Clicked(Point p)
 		{
-			if (new Rectangle(location, current.Size).Contains(p))
+			if (Covers(p))
 			{
 				Click?.Invoke(this, new SpriteEventArgs());
 			}
