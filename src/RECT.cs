@@ -29,13 +29,14 @@ namespace CalvaRio.SSDemo
 		{
 			Image image = new Bitmap(width, height);
 			using (Pen pen = new Pen(myColor, penwidth))
+			using (Graphics graphics = Graphics.FromImage(image))
 			{
 				// An inset pen keeps the whole stroke inside the rectangle, so the frame stays
 				// within the bitmap.
 				pen.Alignment = PenAlignment.Inset;
 				// The rectangle is one pixel smaller than the bitmap because its right and bottom
 				// edges are drawn one pixel past its size.
-				Graphics.FromImage(image).DrawRectangle(pen, new Rectangle(0, 0, width - 1, height - 1));
+				graphics.DrawRectangle(pen, new Rectangle(0, 0, width - 1, height - 1));
 			}
 			return image;
 		}
@@ -66,9 +67,10 @@ namespace CalvaRio.SSDemo
 			pen.StartCap = LineCap.Triangle;
 			pen.EndCap = LineCap.Triangle;
 			using (pen)
+			using (Graphics graphics = Graphics.FromImage(image))
 			{
-				Graphics.FromImage(image).DrawLine(pen, new Point(num, num), new Point(width - num, height - num));
-				Graphics.FromImage(image).DrawLine(pen, new Point(width - num, num), new Point(num, height - num));
+				graphics.DrawLine(pen, new Point(num, num), new Point(width - num, height - num));
+				graphics.DrawLine(pen, new Point(width - num, num), new Point(num, height - num));
 			}
 			return image;
 		}
@@ -83,10 +85,11 @@ namespace CalvaRio.SSDemo
 		{
 			Image image = new Bitmap(block.Width, block.Height);
 			using (Pen pen = new Pen(myColor, penwidth))
+			using (Graphics graphics = Graphics.FromImage(image))
 			{
 				pen.StartCap = LineCap.Triangle;
 				pen.EndCap = LineCap.Triangle;
-				Graphics.FromImage(image).DrawLine(pen, X, Y);
+				graphics.DrawLine(pen, X, Y);
 			}
 			return image;
 		}
@@ -104,10 +107,11 @@ namespace CalvaRio.SSDemo
 			Point point = new Point(0, penwidth / 2);
 			Point point2 = new Point(length, penwidth / 2);
 			using (Pen pen = new Pen(myColor, penwidth))
+			using (Graphics graphics = Graphics.FromImage(image))
 			{
 				pen.StartCap = LineCap.Flat;
 				pen.EndCap = LineCap.Flat;
-				Graphics.FromImage(image).DrawLine(pen, point, point2);
+				graphics.DrawLine(pen, point, point2);
 				return image;
 			}
 		}
@@ -119,16 +123,20 @@ namespace CalvaRio.SSDemo
 		{
 			Image image = new Bitmap(width, height);
 			using (SolidBrush brush = new SolidBrush(myColor))
+			using (Graphics graphics = Graphics.FromImage(image))
 			{
-				Graphics.FromImage(image).FillEllipse(brush, new Rectangle(0, 0, width, height));
+				graphics.FillEllipse(brush, new Rectangle(0, 0, width, height));
 			}
 			Graphics graph = Graphics.FromImage(image);
 			Font font;
 			// Shrinks the font by half a point until the measured text is no more than 10 pixels
 			// wider than the circle, so a slight overhang past the round edge is allowed. Text
-			// that never fits keeps shrinking until the font size is no longer valid.
-			for (font = new Font("Times New Roman", fontsize, FontStyle.Bold); image.Size.Width < TextRenderer.MeasureText(text, font).Width - 10; font = new Font(font.FontFamily, font.Size - 0.5f, font.Style))
+			// that never fits is drawn at half a point, the smallest size.
+			for (font = new Font("Times New Roman", fontsize, FontStyle.Bold); font.Size > 0.5f && image.Size.Width < TextRenderer.MeasureText(text, font).Width - 10; )
 			{
+				Font smaller = new Font(font.FontFamily, font.Size - 0.5f, font.Style);
+				font.Dispose();
+				font = smaller;
 			}
 			StringFormat stringFormat = new StringFormat();
 			stringFormat.LineAlignment = StringAlignment.Center;
@@ -160,16 +168,19 @@ namespace CalvaRio.SSDemo
 		{
 			Image image = new Bitmap(width, height);
 			using (SolidBrush brush = new SolidBrush(myColor))
+			using (Graphics graphics = Graphics.FromImage(image))
 			{
-				Graphics.FromImage(image).FillRectangle(brush, new Rectangle(0, 0, width, height));
+				graphics.FillRectangle(brush, new Rectangle(0, 0, width, height));
 			}
 			Font font = new Font("Times New Roman", fontsize, fontstyle);
 			Graphics graph = Graphics.FromImage(image);
 			// Shrinks the font by half a point until the measured text plus a 4-pixel margin fits
-			// within the tile width.
-			while (image.Size.Width < TextRenderer.MeasureText(text, font).Width + 4)
+			// within the tile width, or down to half a point, the smallest size.
+			while (font.Size > 0.5f && image.Size.Width < TextRenderer.MeasureText(text, font).Width + 4)
 			{
-				font = new Font(font.FontFamily, font.Size - 0.5f, font.Style);
+				Font smaller = new Font(font.FontFamily, font.Size - 0.5f, font.Style);
+				font.Dispose();
+				font = smaller;
 			}
 			StringFormat stringFormat = new StringFormat();
 			stringFormat.LineAlignment = StringAlignment.Center;

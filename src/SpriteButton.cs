@@ -95,6 +95,9 @@ namespace CalvaRio.SSDemo
             // frames stay separate images.
             RECT.drawimageonimage(detailsText2, outline, 0, 0);
             RECT.drawimageonimage(detailsBlank2, detailsText2, 2, 2);
+            outline.Dispose();
+            detailsText.Dispose();
+            detailsText2.Dispose();
 
             // Frame 0 is the normal look; the added animation 1 is the hover look, which the mouse
             // handlers switch between.

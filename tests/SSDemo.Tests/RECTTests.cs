@@ -78,6 +78,9 @@ namespace SSDemo.Tests
 		{
 			Assert.True(InkRows(RECT.Get_Image(Color.Navy, "WWWWWWWWWWWW", 120, 40), Color.White) < InkRows(RECT.Get_Image(Color.Navy, "W", 120, 40), Color.White));
 			Assert.True(InkRows(RECT.Get_Dot(Color.Yellow, "88888888"), Color.Black) < InkRows(RECT.Get_Dot(Color.Yellow, "8"), Color.Black));
+			// A text that fits at no size is drawn at the smallest one.
+			Assert.NotNull(RECT.Get_Image(Color.Navy, new string('W', 400), 120, 40));
+			Assert.NotNull(RECT.Get_Dot(Color.Yellow, new string('W', 400)));
 		}
 
 		[Fact]
