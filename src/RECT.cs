@@ -122,12 +122,11 @@ namespace CalvaRio.SSDemo
 		public static Image Get_Dot(Color myColor, string text, int width = 60, int height = 60, int fontsize = 20, int red = 0, int grn = 0, int blu = 0)
 		{
 			Image image = new Bitmap(width, height);
-			using (SolidBrush brush = new SolidBrush(myColor))
-			using (Graphics graphics = Graphics.FromImage(image))
-			{
-				graphics.FillEllipse(brush, new Rectangle(0, 0, width, height));
-			}
 			Graphics graph = Graphics.FromImage(image);
+			using (SolidBrush brush = new SolidBrush(myColor))
+			{
+				graph.FillEllipse(brush, new Rectangle(0, 0, width, height));
+			}
 			Font font;
 			// Shrinks the font by half a point until the measured text is no more than 10 pixels
 			// wider than the circle, so a slight overhang past the round edge is allowed. Text
@@ -167,13 +166,12 @@ namespace CalvaRio.SSDemo
 		public static Image Get_Image(Color myColor, string text, int width = 340, int height = 40, int fontsize = 17, int red = 255, int grn = 255, int blu = 255, FontStyle fontstyle = FontStyle.Bold, StringAlignment horz_alignment = StringAlignment.Center)
 		{
 			Image image = new Bitmap(width, height);
+			Graphics graph = Graphics.FromImage(image);
 			using (SolidBrush brush = new SolidBrush(myColor))
-			using (Graphics graphics = Graphics.FromImage(image))
 			{
-				graphics.FillRectangle(brush, new Rectangle(0, 0, width, height));
+				graph.FillRectangle(brush, new Rectangle(0, 0, width, height));
 			}
 			Font font = new Font("Times New Roman", fontsize, fontstyle);
-			Graphics graph = Graphics.FromImage(image);
 			// Shrinks the font by half a point until the measured text plus a 4-pixel margin fits
 			// within the tile width, or down to half a point, the smallest size.
 			while (font.Size > 0.5f && image.Size.Width < TextRenderer.MeasureText(text, font).Width + 4)
