@@ -10,16 +10,14 @@ namespace CalvaRio.SSDemo
 		{
 			int width = blocksize.Width;
 			int height = blocksize.Height;
-			int num = 7;
-			return Get_Rectangle(myColor, width, height, num);
+			return Get_Rectangle(myColor, width, height, 7);
 		}
 
 		public static Image Get_Rectangle(Color myColor, Size blocksize, int penwidth = 7)
 		{
 			int width = blocksize.Width;
 			int height = blocksize.Height;
-			int num = penwidth;
-			return Get_Rectangle(myColor, width, height, num);
+			return Get_Rectangle(myColor, width, height, penwidth);
 		}
 
 		/// <summary>
@@ -45,16 +43,14 @@ namespace CalvaRio.SSDemo
 		{
 			int width = blocksize.Width;
 			int height = blocksize.Height;
-			int num = 28;
-			return Get_X(myColor, width, height, num);
+			return Get_X(myColor, width, height, 28);
 		}
 
 		public static Image Get_X_Dot(Color myColor, Size blocksize)
 		{
 			int width = blocksize.Width;
 			int height = blocksize.Height;
-			int num = 8;
-			return Get_X(myColor, width, height, num);
+			return Get_X(myColor, width, height, 8);
 		}
 
 		public static Image Get_X(Color myColor, int width = 270, int height = 280, int penwidth = 28)
@@ -77,8 +73,7 @@ namespace CalvaRio.SSDemo
 
 		public static Image Get_XYLine(Point X, Point Y)
 		{
-			Color lightBlue = Color.LightBlue;
-			return Get_XYLine(new Size(540, 560), X, Y, lightBlue, 28);
+			return Get_XYLine(new Size(540, 560), X, Y, Color.LightBlue, 28);
 		}
 
 		public static Image Get_XYLine(Size block, Point X, Point Y, Color myColor, int penwidth = 28)
@@ -154,13 +149,7 @@ namespace CalvaRio.SSDemo
 		{
 			int width = blocksize.Width;
 			int height = blocksize.Height;
-			int num = fontsize;
-			int red2 = red;
-			int grn2 = grn;
-			int blu2 = blu;
-			FontStyle fontstyle = FontStyle.Bold;
-			StringAlignment horz_alignment = StringAlignment.Center;
-			return Get_Image(myColor, text, width, height, num, red2, grn2, blu2, fontstyle, horz_alignment);
+			return Get_Image(myColor, text, width, height, fontsize, red, grn, blu, FontStyle.Bold, StringAlignment.Center);
 		}
 
 		public static Image Get_Image(Color myColor, string text, int width = 340, int height = 40, int fontsize = 17, int red = 255, int grn = 255, int blu = 255, FontStyle fontstyle = FontStyle.Bold, StringAlignment horz_alignment = StringAlignment.Center)
