@@ -57,7 +57,7 @@ namespace CalvaRio.SSDemo
 		{
 			// Each arm of the cross starts one fifth of the width in from the edges, e.g. 54
 			// pixels for the default width of 270.
-			int num = width / 5;
+			int inset = width / 5;
 			Image image = new Bitmap(width, height);
 			Pen pen = new Pen(myColor, penwidth);
 			pen.StartCap = LineCap.Triangle;
@@ -65,8 +65,8 @@ namespace CalvaRio.SSDemo
 			using (pen)
 			using (Graphics graphics = Graphics.FromImage(image))
 			{
-				graphics.DrawLine(pen, new Point(num, num), new Point(width - num, height - num));
-				graphics.DrawLine(pen, new Point(width - num, num), new Point(num, height - num));
+				graphics.DrawLine(pen, new Point(inset, inset), new Point(width - inset, height - inset));
+				graphics.DrawLine(pen, new Point(width - inset, inset), new Point(inset, height - inset));
 			}
 			return image;
 		}
