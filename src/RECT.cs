@@ -122,11 +122,11 @@ namespace CalvaRio.SSDemo
 			{
 				graph.FillEllipse(brush, new Rectangle(0, 0, width, height));
 			}
-			Font font;
+			Font font = new Font("Times New Roman", fontsize, FontStyle.Bold);
 			// Shrinks the font by half a point until the measured text is no more than 10 pixels
 			// wider than the circle, so a slight overhang past the round edge is allowed. Text
 			// that never fits is drawn at half a point, the smallest size.
-			for (font = new Font("Times New Roman", fontsize, FontStyle.Bold); font.Size > 0.5f && image.Size.Width < TextRenderer.MeasureText(text, font).Width - 10; )
+			while (font.Size > 0.5f && image.Size.Width < TextRenderer.MeasureText(text, font).Width - 10)
 			{
 				Font smaller = new Font(font.FontFamily, font.Size - 0.5f, font.Style);
 				font.Dispose();
